@@ -1,0 +1,7 @@
+namespace Quatemex.DependencyInjection
+{
+    public interface IDependencyInjectionContainer
+    {
+        T Resolve<T>();
+    }
+}
