@@ -14,7 +14,7 @@ namespace Quatemex.Console
         {
             _args = args;
             // Runs from the base constructor, so overrides execute before the derived class's own
-            // constructor body and field initializers have run.
+            // constructor body has run.
             Initialize();
         }
 
